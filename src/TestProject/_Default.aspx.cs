@@ -22,7 +22,7 @@ namespace TestProject
             string[] iArray = System.Text.RegularExpressions.Regex.Split(System.Web.HttpUtility.HtmlEncode(txtnewsconten.Text), iSplitStr);
             for (int i = 0; i < iArray.Length; i++)
             {
-                this.lbnewscontent.Text += "<h1>第" + i + "页</h1>" + System.Web.HttpUtility.HtmlDecode(iArray[i]);
+                this.lbnewscontent.Text += "<h1>第" + (i + 1) + "页</h1>" + System.Web.HttpUtility.HtmlDecode(iArray[i]);
             }
         }
     }
