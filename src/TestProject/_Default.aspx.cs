@@ -18,11 +18,11 @@ namespace TestProject
 
         protected void btnsub_Click(object sender, EventArgs e)
         {
-            string iSplitStr = @"&lt;div\s+style=&quot;page-break-after:\s+always[;]?&quot;&gt;\s+&lt;span\s+style=&quot;display:\s+none[;]?&quot;&gt;&amp;nbsp;&lt;/span&gt;&lt;/div&gt;";
-            string[] iArray = System.Text.RegularExpressions.Regex.Split(System.Web.HttpUtility.HtmlEncode(txtnewsconten.Text), iSplitStr);
-            for (int i = 0; i < iArray.Length; i++)
+            string pageBreakPattern = @"&lt;div\s+style=&quot;page-break-after:\s+always[;]?&quot;&gt;\s+&lt;span\s+style=&quot;display:\s+none[;]?&quot;&gt;&amp;nbsp;&lt;/span&gt;&lt;/div&gt;";
+            string[] pages = System.Text.RegularExpressions.Regex.Split(System.Web.HttpUtility.HtmlEncode(txtnewsconten.Text), pageBreakPattern);
+            for (int i = 0; i < pages.Length; i++)
             {
-                this.lbnewscontent.Text += "<h1>第" + (i + 1) + "页</h1>" + System.Web.HttpUtility.HtmlDecode(iArray[i]);
+                this.lbnewscontent.Text += "<h1>第" + (i + 1) + "页</h1>" + System.Web.HttpUtility.HtmlDecode(pages[i]);
             }
         }
     }
